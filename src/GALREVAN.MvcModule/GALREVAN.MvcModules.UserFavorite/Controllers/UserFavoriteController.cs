@@ -35,7 +35,6 @@ namespace GALREVAN.MvcModules.UserFavorite.Controllers
         [Route("van-ban-danh-dau")]
         public virtual Task<IActionResult> MyFavoritePage()
         {
-            var appId = GetApplicationId();
             return Task.FromResult<IActionResult>(View("~/Views/Account/UserFavorite/MyFavoritePage.cshtml"));
         }
 
